@@ -12,7 +12,6 @@ using NLog;
 using NLog.Config;
 using NLog.Layouts;
 using NLog.Targets;
-using NLog.Targets.Syslog;
 
 using LogLevel = NLog.LogLevel;
 
