@@ -13,7 +13,7 @@ namespace SmartRecordClient
     {
         private const int Shim = 20;
         private PlayState _currentPlayState = PlayState.Unloaded;
-        private FadeState _currentFadeState = FadeState.FadeIn;
+        private FadeState _currentFadeState = FadeState.InitialFadeIn;
         private string _recordedCallURL;
         private WMPLib.WindowsMediaPlayerClass _mediaPlayer;
         private UX.ServerSettings _currentServerSettings;
@@ -115,7 +115,7 @@ namespace SmartRecordClient
         /// dropped, giving the arguments "A", "B", null, null. The message must not be null,
         /// because Regex.Split throws on null input.
         /// </summary>
-        static private string FixAlertMessage(string message)
+        static internal string FixAlertMessage(string message)
         {
             Regex regex = new Regex("{{([^}]+)}}");
             string[] items = regex.Split(message);
@@ -213,7 +213,7 @@ namespace SmartRecordClient
             }
             if (_currentFadeState != FadeState.StopAnimation)
             {
-                if (_currentFadeState == FadeState.FadeIn)
+                if (_currentFadeState == FadeState.InitialFadeIn)
                 {
                     if (Opacity < 1.0)
                     {
@@ -290,12 +290,42 @@ namespace SmartRecordClient
 
         private void OnDonePlaying(int Result)
         {
-            if (_currentPlayState == PlayState.Loaded && Result == 1)
+            if (_currentPlayState == PlayState.Playing && Result == 1)
             {
                 TogglePlayPauseImage();
                 _currentPlayState = PlayState.Unloaded;
                 _mediaPlayer = null;
             }
+        }
+
+        /// <summary>
+        /// The first click loads the recording into a new player and plays it; later clicks pause
+        /// and resume. Every state change swaps the play/pause icon once.
+        /// </summary>
+        private void OnPlayClick(object sender, EventArgs e)
+        {
+            if (String.IsNullOrEmpty(_recordedCallURL))
+            {
+                return;
+            }
+            if (_mediaPlayer == null)
+            {
+                _mediaPlayer = new WMPLib.WindowsMediaPlayerClass();
+                _mediaPlayer.EndOfStream += OnMediaPlayerEndOfStream;
+                _mediaPlayer.PlayStateChange += OnDonePlaying;
+                _mediaPlayer.URL = _recordedCallURL;
+            }
+            if (_currentPlayState == PlayState.Playing)
+            {
+                _mediaPlayer.controls.pause();
+                _currentPlayState = PlayState.Paused;
+            }
+            else
+            {
+                _mediaPlayer.controls.play();
+                _currentPlayState = PlayState.Playing;
+            }
+            TogglePlayPauseImage();
         }
 
         /// <summary>
