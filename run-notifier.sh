@@ -9,5 +9,5 @@ dotnet build SmartRecord.slnx -v q -nologo
 dotnet stubs/DesktopNotifierService/bin/Debug/net10.0/DesktopNotifierService.dll 8088 &
 server=$!
 trap 'kill $server' EXIT
-export PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all
+export MONO_IOMAP=all
 cd 002_SmartRecordClient/bin/Debug/net48 && mono SmartRecordClient.exe

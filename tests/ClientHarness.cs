@@ -58,13 +58,12 @@ namespace Tests
     {
         static readonly Control Pump;
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-        public static readonly string OpenedUrls = Path.GetTempFileName();
 
         static Ui()
         {
-            // The desktop's URL handler stand-in records what the client asks it to open.
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs/bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            Environment.SetEnvironmentVariable("OPENED_URLS_LOG", OpenedUrls);
+            // Closing a main window aborts its alert thread, which may leave a request's connection
+            // taken; the default two connections per host would then stall the next tests.
+            ServicePointManager.DefaultConnectionLimit = 64;
             var ready = new ManualResetEvent(false);
             Control pump = null;
             var thread = new Thread(() =>
@@ -152,11 +151,6 @@ namespace Tests
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        public static string[] Opened()
-        {
-            return File.Exists(OpenedUrls) ? File.ReadAllLines(OpenedUrls) : new string[0];
         }
     }
 }

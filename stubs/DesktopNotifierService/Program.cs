@@ -46,15 +46,21 @@ static class Program
         while (true)
         {
             var context = listener.GetContext();
-            try
+            // Each request is read on its own thread, so a client that stops half-way through
+            // sending holds up nobody else; the state is changed under one lock.
+            Task.Run(() =>
             {
-                lock (Sync) Handle(context);
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine($"error: {e.Message}");
-                try { Reply(context, 500, "text/plain", e.Message); } catch (ObjectDisposedException) { }
-            }
+                try
+                {
+                    var body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    lock (Sync) Handle(context, body);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine($"error: {e.Message}");
+                    try { Reply(context, 500, "text/plain", e.Message); } catch (ObjectDisposedException) { }
+                }
+            });
         }
     }
 
@@ -69,7 +75,7 @@ static class Program
         return null;
     }
 
-    static void Handle(HttpListenerContext context)
+    static void Handle(HttpListenerContext context, string soapRequest)
     {
         var request = context.Request;
         var path = request.Url!.AbsolutePath;
@@ -112,7 +118,7 @@ static class Program
             Reply(context, 404, "text/plain", "not found");
             return;
         }
-        var body = XDocument.Load(request.InputStream).Root!.Element(Soap + "Body")!.Elements().First();
+        var body = XDocument.Parse(soapRequest).Root!.Element(Soap + "Body")!.Elements().First();
         string op = body.Name.LocalName;
         string Arg(string name) => body.Element(Ns + name)?.Value ?? "";
         var username = Arg("username");
