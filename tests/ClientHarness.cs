@@ -61,9 +61,8 @@ namespace Tests
 
         static Ui()
         {
-            // Closing a main window aborts its alert thread, which may leave a request's connection
-            // taken; the default two connections per host would then stall the next tests.
-            ServicePointManager.DefaultConnectionLimit = 64;
+            // As Program.Main sets it.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             var ready = new ManualResetEvent(false);
             Control pump = null;
             var thread = new Thread(() =>

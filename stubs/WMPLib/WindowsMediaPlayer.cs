@@ -45,7 +45,7 @@ namespace WMPLib
 
         public void play()
         {
-            _events = SynchronizationContext.Current ?? new SynchronizationContext();
+            _events = SynchronizationContext.Current ?? new System.Windows.Forms.WindowsFormsSynchronizationContext();
             if (_media == null)
             {
                 using (var client = new WebClient())
