@@ -304,10 +304,6 @@ namespace SmartRecordClient
         /// </summary>
         private void OnPlayClick(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(_recordedCallURL))
-            {
-                return;
-            }
             if (_mediaPlayer == null)
             {
                 _mediaPlayer = new WMPLib.WindowsMediaPlayerClass();
