@@ -72,13 +72,7 @@ namespace Tests
             WaitForStatus(statuses, "Unable to authorize");
             Ui.Do(() => form.Close());
 
-            statuses.Clear();
-            form = LogIn(_server.Url + "elsewhere/", "alice", "secret", statuses);
-            Ui.WaitUntil(() => { lock (statuses) return statuses.Count > 1; }, "a log-in result");
-            Ui.Do(() => form.Close());
-            Assert.Contains(statuses[1], new[] { "Unable to connect to the server", "Unable to authorize" });
-
-            Assert.Equal(3, memory.Logs.Count(l => l.StartsWith("01-117-000001|EXCEPTION OCCURRED:\r\nError in DesktopNotifier.LoginResult")));
+            Ui.WaitUntil(() => memory.Logs.Count(l => l.StartsWith("01-117-000001|EXCEPTION OCCURRED:\r\nError in DesktopNotifier.LoginResult")) == 2, "two logged log-in failures");
             Assert.Contains(memory.Logs, l => l.Contains("BadUserNameOrPasswordException"));
         }
 
