@@ -61,6 +61,18 @@ namespace Lextm.SharpSnmpLib.Messaging
             Body.Variables.AddRange(variables);
         }
 
+        /// <summary>The v3 header and USM fields.</summary>
+        protected void SetSecurity(VersionCode version, int messageId, OctetString userName, int maxMessageSize, OctetString engineId, int engineBoots, int engineTime)
+        {
+            Version = version;
+            MessageId = messageId;
+            UserName = userName;
+            MaxMessageSize = maxMessageSize;
+            EngineId = engineId;
+            EngineBoots = engineBoots;
+            EngineTime = engineTime;
+        }
+
         public byte[] ToBytes()
         {
             var varbinds = new Sequence(SnmpType.Sequence, Body.Variables.Select(v => (ISnmpData)new Sequence(SnmpType.Sequence, new ISnmpData[] { v.Id, v.Data })));
@@ -164,13 +176,7 @@ namespace Lextm.SharpSnmpLib.Messaging
         public TrapV2Message(VersionCode version, int messageId, int requestId, OctetString userName, ObjectIdentifier enterprise, uint time,
             IList<Variable> variables, IPrivacyProvider privacy, int maxMessageSize, OctetString engineId, int engineBoots, int engineTime)
         {
-            Version = version;
-            MessageId = messageId;
-            UserName = userName;
-            MaxMessageSize = maxMessageSize;
-            EngineId = engineId;
-            EngineBoots = engineBoots;
-            EngineTime = engineTime;
+            SetSecurity(version, messageId, userName, maxMessageSize, engineId, engineBoots, engineTime);
             SetNotification(SnmpType.TrapV2Pdu, requestId, enterprise, time, variables);
         }
     }
@@ -193,13 +199,7 @@ namespace Lextm.SharpSnmpLib.Messaging
             IList<Variable> variables, IPrivacyProvider privacy, int maxMessageSize, ISnmpMessage report)
         {
             var discovered = (SnmpMessage)report;
-            Version = version;
-            MessageId = messageId;
-            UserName = userName;
-            MaxMessageSize = maxMessageSize;
-            EngineId = discovered.EngineId;
-            EngineBoots = discovered.EngineBoots;
-            EngineTime = discovered.EngineTime;
+            SetSecurity(version, messageId, userName, maxMessageSize, discovered.EngineId, discovered.EngineBoots, discovered.EngineTime);
             SetNotification(SnmpType.InformRequestPdu, requestId, enterprise, time, variables);
         }
 
