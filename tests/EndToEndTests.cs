@@ -103,7 +103,7 @@ namespace Tests
             var opened = (NotifyForm)Ui.OpenForm("NotifyForm");
             Assert.Equal(new object[] { 1.0, false, summary.ToString() }, Ui.Do(() => new object[] { opened.Opacity, Ui.Get<System.Windows.Forms.Timer>(opened, "_fadeTimer").Enabled, Ui.Get<LinkLabel>(opened, "_alertMessage").Text }));
             Ui.Do(() => { opened.Close(); form.Close(); });
-            Assert.False(Ui.Get<Thread>(Ui.Get<ServiceWrapper>(form, "_serviceWrapper"), "alertThread").IsAlive);
+            Assert.True(Ui.Get<Thread>(Ui.Get<ServiceWrapper>(form, "_serviceWrapper"), "alertThread").Join(TimeSpan.FromSeconds(10)), "closing the window stops the alert thread");
         }
 
         [Fact]
