@@ -213,18 +213,13 @@ static class Program
 
     static XElement Result(string op, params object[] content) => E(op + "Result", content);
 
-    static void Respond(HttpListenerContext context, string op, XElement? result)
-    {
-        var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", E(op + "Response", result)));
-        Reply(context, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
-    }
+    static void Respond(HttpListenerContext context, string op, XElement? result) => Reply(context, 200, "text/xml; charset=utf-8", Envelope(E(op + "Response", result)));
 
-    static void Fault(HttpListenerContext context, string message)
-    {
-        var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body",
-            new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", message))));
-        Reply(context, 500, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
-    }
+    static void Fault(HttpListenerContext context, string message) => Reply(context, 500, "text/xml; charset=utf-8",
+        Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", message))));
+
+    static string Envelope(XElement content) =>
+        new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", content)).ToString(SaveOptions.DisableFormatting);
 
     static void Reply(HttpListenerContext context, int status, string type, string text)
     {
