@@ -51,9 +51,10 @@ namespace Tests
         public void TrapsOfEveryVersionCarryEventCodeAndMessage()
         {
             using (var socket = Listen())
+            using (var standardPort = new UdpClient(new IPEndPoint(IPAddress.Loopback, 162)))
             {
                 var receiver = "127.0.0.1:" + ((IPEndPoint)socket.Client.LocalEndPoint).Port;
-                Use(Target("not-an-address:9, " + receiver, "V1", "Trap"), Target(receiver, "v2c", "trap"), Target(receiver, "V3", "Trap"));
+                Use(Target("not-an-address:9, " + receiver, "V1", "Trap"), Target(receiver, "v2c", "trap"), Target(receiver, "V3", "Trap"), Target("127.0.0.1", "V2c", "Trap"));
 
                 LogEntry.WriteNLogEntry("logged in", LogLevel.Info, LogEvent.DesktopNotifierLoginResult);
 
@@ -74,11 +75,23 @@ namespace Tests
                     Assert.Equal("logged in", variable.Data.ToString());
                 }
                 Assert.Equal(Root, messages[1].Pdu().Variables[1].Data.ToString());
+                standardPort.Client.ReceiveTimeout = 5000;
+                Assert.Equal("logged in", Receive(standardPort, out from).Pdu().Variables.Last().Data.ToString());
             }
         }
 
+        /// <summary>Answers the inform the target sent with a response of the given error status.</summary>
+        static void Acknowledge(UdpClient socket, SnmpMessage inform, IPEndPoint from, int errorStatus)
+        {
+            var response = new SnmpMessage { Version = inform.Version, Community = inform.Community, MessageId = inform.MessageId, EngineId = inform.EngineId, UserName = inform.UserName };
+            response.Pdu().TypeCode = SnmpType.ResponsePdu;
+            response.Pdu().RequestId = inform.Pdu().RequestId;
+            response.Pdu().ErrorStatus = new Integer32(errorStatus);
+            socket.Send(response.ToBytes(), response.ToBytes().Length, from);
+        }
+
         [Fact]
-        public void InformIsSentAfterDiscoveryAndItsResponseIsRead()
+        public void InformIsSentAfterDiscoveryOnlyForV3AndItsResponseIsRead()
         {
             var console = new StringWriter();
             var original = Console.Out;
@@ -87,7 +100,8 @@ namespace Tests
             {
                 using (var socket = Listen())
                 {
-                    Use(Target("127.0.0.1:" + ((IPEndPoint)socket.Client.LocalEndPoint).Port, "V2c", "Inform"));
+                    var receiver = "127.0.0.1:" + ((IPEndPoint)socket.Client.LocalEndPoint).Port;
+                    Use(Target(receiver, "V3", "Inform"));
                     var writer = new Thread(() => LogEntry.WriteNLogEntry("needs an ack", LogLevel.Error, LogEvent.DesktopNotifierCheckForNewAlerts));
                     writer.Start();
 
@@ -97,16 +111,20 @@ namespace Tests
                     var report = new SnmpMessage { Version = VersionCode.V3, MessageId = discovery.MessageId, EngineId = new OctetString("engine") };
                     report.Pdu().TypeCode = SnmpType.ReportPdu;
                     socket.Send(report.ToBytes(), report.ToBytes().Length, from);
+                    var v3 = Receive(socket, out from);
+                    Assert.Equal(new object[] { SnmpType.InformRequestPdu, "engine", "monitor" }, new object[] { v3.Pdu().TypeCode, v3.EngineId.ToString(), v3.UserName.ToString() });
+                    Acknowledge(socket, v3, from, 0);
+                    writer.Join();
 
+                    // A community inform goes out at once, to a receiver that answers no discovery.
+                    Use(Target(receiver, "V2c", "Inform"));
+                    writer = new Thread(() => LogEntry.WriteNLogEntry("needs an ack", LogLevel.Error, LogEvent.DesktopNotifierCheckForNewAlerts));
+                    writer.Start();
                     var inform = Receive(socket, out from);
                     Assert.Equal(SnmpType.InformRequestPdu, inform.Pdu().TypeCode);
                     Assert.Equal("needs an ack", inform.Pdu().Variables.Last().Data.ToString());
                     Assert.Equal(Root + ".1.117.2", inform.Pdu().Variables.Last().Id.ToString());
-                    var response = new SnmpMessage { Version = inform.Version, Community = inform.Community };
-                    response.Pdu().TypeCode = SnmpType.ResponsePdu;
-                    response.Pdu().RequestId = inform.Pdu().RequestId;
-                    response.Pdu().ErrorStatus = new Integer32(5);
-                    socket.Send(response.ToBytes(), response.ToBytes().Length, from);
+                    Acknowledge(socket, inform, from, 5);
                     writer.Join();
                     for (int i = 0; i < 50 && !console.ToString().Contains("Error is response"); i++)
                         Thread.Sleep(100);

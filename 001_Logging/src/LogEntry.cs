@@ -737,7 +737,7 @@ namespace Logging
             foreach (var fileTarget in LogManager.Configuration.AllTargets.OfType<FileTarget>())
             {
                 var strFileName = Path.GetFileName(fileTarget.FileName.ToString().Trim());
-                var strArchiveName = Path.GetFileName(fileTarget.ArchiveFileName.ToString().Trim());
+                var strArchiveName = Path.GetFileName(fileTarget.ArchiveFileName?.ToString().Trim());
                 
                 // if path provided
                 if (!string.IsNullOrEmpty(strFileName))
@@ -746,9 +746,9 @@ namespace Logging
 
                     var strOrigLayout = Path.GetPathRoot(fileNameSLayout.Text);
 
-                    if (strOrigLayout != null)
+                    if (!string.IsNullOrEmpty(strOrigLayout))
                     {
-                        var fileNameResult = fileNameSLayout.Text.Replace(strOrigLayout, "C:\\");
+                        var fileNameResult = "C:\\" + fileNameSLayout.Text.Substring(strOrigLayout.Length);
                         fileTarget.FileName = fileNameResult;
                     }
                 }
@@ -759,9 +759,9 @@ namespace Logging
 
                     var strOrigLayout = Path.GetPathRoot( archiveSLayout.Text );
 
-                    if( strOrigLayout != null )
+                    if( !string.IsNullOrEmpty( strOrigLayout ) )
                     {
-                        var fileArchiveResult = archiveSLayout.Text.Replace( strOrigLayout, "C:\\" );
+                        var fileArchiveResult = "C:\\" + archiveSLayout.Text.Substring( strOrigLayout.Length );
                         fileTarget.ArchiveFileName = fileArchiveResult;
                     }
                 }

@@ -319,15 +319,17 @@ namespace Logging
         {
             Discovery discovery;
             ReportMessage report;
+            Socket socket = null;
 
             try
             {
 
-                // Step 1: discover remote endpoint using discovery procedure
+                // Step 1: discover remote endpoint using discovery procedure (v3 only; community
+                // informs need none)
                 discovery = Messenger.GetNextDiscovery(SnmpType.InformRequestPdu);
                 // Discovery waits 100 ms per receiver; a timeout throws and that receiver gets no
                 // inform.
-                report = discovery.GetResponse(100, endpoint);
+                report = IsVersion3 ? discovery.GetResponse(100, endpoint) : null;
 
                 UserRegistry registry = new UserRegistry();
                 InformRequestMessage reqMsg = null;
@@ -346,7 +348,7 @@ namespace Logging
                                                             SnmpRootOID, 0, GetVariablesForMessage(message, logEventCode));
                 }
 
-                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 // The response callback runs asynchronously; a 2000 ms receive timeout bounds the
                 // wait for the acknowledgement.
                 socket.ReceiveTimeout = 2000;
@@ -368,12 +370,18 @@ namespace Logging
                         {
                             Console.WriteLine("Response callback: " + e.ToString());
                         }
+                        finally
+                        {
+                            socket.Close();
+                        }
                     }, null);
 
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                if (socket != null)
+                    socket.Close();
             }
 
         }
@@ -418,13 +426,14 @@ namespace Logging
                                 if (serverParts.Length > 0)
                                 {
                                     // parse out optional port number
-                                    var port = 161;
+                                    var port = 162;
                                     // Host names are not resolved; a non-IP address throws and
                                     // that entry is silently skipped.
                                     var address = IPAddress.Parse(serverParts[0]);
-                                    if (serverParts.Length > 1)
+                                    int parsedPort;
+                                    if (serverParts.Length > 1 && int.TryParse(serverParts[1], out parsedPort))
                                     {
-                                        int.TryParse(serverParts[1], out port);
+                                        port = parsedPort;
                                     }
                                     SnmpReceivers.Add(new IPEndPoint(address, port));
                                 }
