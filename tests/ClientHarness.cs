@@ -41,7 +41,8 @@ namespace Tests
             return Ui.WaitFor(() => { lock (_output) return _output.FirstOrDefault(l => pieces.All(l.Contains)); }, "server line: " + string.Join(" ", pieces));
         }
 
-        public void Raise(string user, int count, long call)
+        /// <summary>call: a call id, or "none" for alerts tied to no call.</summary>
+        public void Raise(string user, int count, object call)
         {
             using (var client = new WebClient())
                 client.UploadString(Url + "raise?user=" + user + "&count=" + count + "&call=" + call, "");

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SmartRecordClient;
 using SmartRecordClient.UX;
@@ -91,8 +93,12 @@ namespace Tests
             WaitForStatus(statuses, "Done checking for alerts");
             Ui.Do(() => popUp.Close());
 
-            _server.Raise("alice", 3, 1001);
+            _server.Raise("alice", 2, "none");
             var list = Ui.Do(() => Ui.Get<ListBox>(form, "_alertList"));
+            Ui.WaitUntil(() => Ui.Do(() => list.Items.Count == 2), "two listed alerts tied to no call");
+            Assert.Null(Ui.Do(() => ((AlertSummary)list.Items[1]).Call));
+
+            _server.Raise("alice", 3, 1001);
             Ui.WaitUntil(() => Ui.Do(() => list.Items.Count == 3), "three listed alerts");
             Assert.Equal("3 alerts fired", Ui.Do(() => Ui.Get<Label>(form, "_alertsLabel").Text));
             var summary = Ui.Do(() => (AlertSummary)list.Items[2]);
@@ -104,6 +110,20 @@ namespace Tests
             Assert.Equal(new object[] { 1.0, false, summary.ToString() }, Ui.Do(() => new object[] { opened.Opacity, Ui.Get<System.Windows.Forms.Timer>(opened, "_fadeTimer").Enabled, Ui.Get<LinkLabel>(opened, "_alertMessage").Text }));
             Ui.Do(() => { opened.Close(); form.Close(); });
             Assert.True(Ui.Get<Thread>(Ui.Get<ServiceWrapper>(form, "_serviceWrapper"), "alertThread").Join(TimeSpan.FromSeconds(10)), "closing the window stops the alert thread");
+
+            // The next pass is a 15th, whose credential check meets a server that has gone away.
+            var gone = new ServerFixture();
+            statuses = new List<string>();
+            form = LogIn(gone.Url, "alice", "secret", statuses);
+            WaitForStatus(statuses, "Checking for alerts...");
+            gone.Dispose();
+            lock (typeof(ServiceWrapper).GetField("_syncRoot", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+            {
+                typeof(ServiceWrapper).GetField("_currentCheckCount", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 14);
+                lock (statuses) statuses.Clear();
+            }
+            Ui.WaitUntil(() => { lock (statuses) return statuses.SkipWhile(s => s != "Error checking for alerts").Contains("Checking for alerts..."); }, "polling to go on after the failed credential check");
+            Ui.Do(() => form.Close());
         }
 
         [Fact]
@@ -117,6 +137,12 @@ namespace Tests
             Ui.Post(() => list.SelectedIndex = 3);
             Assert.Contains("The category was saved.", Ui.CloseMessageBox());
             _server.WaitForLine("SetCategoryForCall alice 1002: category now 3");
+
+            var call = ServiceWrapper.GetClient(Ui.Get<ServerSettings>(form, "_currentServerSettings")).GetCallByID("alice", "secret", 1002);
+            var update = Task.Run(() => form.UpdateCallAndAlert(call, Ui.Get<AlertLog>(form, "_currentAlert")));
+            Assert.True(update.Wait(TimeSpan.FromSeconds(10)), "updating the pop-up again sends no category");
+            Assert.Equal(new[] { "(No category)", "Sales", "Support", "Complaint" }, Ui.Do(() => list.Items.Cast<Categories>().Select(c => c.CategoryName).ToArray()));
+            Assert.Equal("Complaint", Ui.Do(() => ((Categories)list.SelectedItem).CategoryName));
             Ui.Do(() => form.Close());
         }
 
@@ -155,6 +181,21 @@ namespace Tests
                 Assert.Equal(318, form.Width);
             });
             _server.WaitForLine("SetCommentForCall alice 1001: comments now \"Call back tomorrow\"");
+
+            Ui.Get<ServerSettings>(form, "_currentServerSettings").Password = "changed since";
+            Ui.Post(() => Ui.Click(Ui.Get<Button>(form, "_applyCommentButton")));
+            Assert.Contains("Invalid user name or password", Ui.CloseMessageBox());
+            Ui.Do(() => form.Close());
+        }
+
+        [Fact]
+        public void AlertMessageClickReportsAFailedLoginTokenRequest()
+        {
+            var form = PopUp("alice", "secret", 1001);
+            Ui.Get<ServerSettings>(form, "_currentServerSettings").Password = "changed since";
+            Ui.Post(() => Ui.Click(Ui.Get<LinkLabel>(form, "_alertMessage")));
+            Assert.Contains("Invalid user name or password", Ui.CloseMessageBox());
+            _server.WaitForLine("GetLoginToken alice: wrong user name or password");
             Ui.Do(() => form.Close());
         }
 
@@ -184,6 +225,13 @@ namespace Tests
             _server.WaitForLine("AttachToCRM alice CON-1: subject \"Refund\", note \"Wants a refund\", attach file false, call 1001");
             _server.WaitForLine("AttachToCRM alice CAS-7");
             Ui.WaitUntil(() => Ui.Do(() => dialog.IsDisposed || !dialog.Visible), "the dialog to close");
+
+            var stale = Ui.Get<ServerSettings>(form, "_currentServerSettings");
+            stale.Password = "changed since";
+            dialog = Ui.Do(() => { var d = new CRMContactsList(stale, "5551234", "", 1001, new[] { new CRMObject { CRMObjectID = "CON-1", CRMObjectTitle = "Jane Doe" } }); d.Show(); return d; });
+            Ui.Post(() => Ui.Click(Ui.Get<Button>(dialog, "_uploadToCRMButton")));
+            Assert.Contains("Invalid user name or password", Ui.CloseMessageBox());
+            Ui.WaitUntil(() => Ui.Do(() => dialog.IsDisposed || !dialog.Visible), "the dialog to close after the failed upload");
             Ui.Do(() => form.Close());
         }
 

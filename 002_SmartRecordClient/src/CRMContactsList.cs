@@ -142,10 +142,18 @@ namespace SmartRecordClient
             // thread.
             Enabled = false;
             Cursor = Cursors.WaitCursor;
-            UploadToCRM();
+            try
+            {
+                UploadToCRM();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             Cursor = Cursors.Default;
             Enabled = true;
-            // The dialog closes once the upload returns, whether or not anything was ticked.
+            // The dialog closes once the upload returns or its failure has been shown, whether or
+            // not anything was ticked.
             Close();
         }
 
@@ -171,8 +179,8 @@ namespace SmartRecordClient
             Cursor = Cursors.WaitCursor;
             var objectList = new CRMObject[0];
             var searchString = _searchTextBox.Text;
-            // An empty search box leaves the current list untouched. A failed or empty search,
-            // missing settings or no ticked category all clear the list instead.
+            // An empty search box leaves the current list untouched. A failed (and shown) or empty
+            // search, missing settings or no ticked category all clear the list instead.
             if (!string.IsNullOrEmpty(searchString))
             {
                 if (_currentServerSettings != null)
@@ -188,8 +196,10 @@ namespace SmartRecordClient
                                 objectList = client.CRMContactsSearch(_currentServerSettings.Username, _currentServerSettings.Password, searchString, categories);
                             }
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
 

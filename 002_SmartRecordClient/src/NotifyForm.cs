@@ -150,6 +150,10 @@ namespace SmartRecordClient
                     UX.Categories defCat = new UX.Categories();
                     defCat.CategoryID = -1;
                     defCat.CategoryName = Resources.Resource.DefaultCategoryName;
+                    // A repeated update refills the list, so the flag is cleared before the list
+                    // is emptied, and its selection changes are not sent to the server.
+                    _categoriesBound = false;
+                    _callCategoryList.Items.Clear();
                     // The default entry (ID -1) goes in first, so the list still has something to
                     // select when the category request fails.
                     _callCategoryList.Items.Add(defCat);
@@ -276,9 +280,9 @@ namespace SmartRecordClient
             _commentPanel.Visible = false;
             Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
             Width = 318;
-            // Using >= keeps a form that was pinned to the right edge pinned there after it
-            // shrinks. With the right edge at 1920, X 1284 becomes 1602.
-            if (Location.X >= workingArea.Right - Width)
+            // A form whose wide right edge was at the working area's right edge stays pinned
+            // there after it shrinks. With the right edge at 1920, X 1284 becomes 1602.
+            if (Location.X >= workingArea.Right - Width - 318)
             {
                 Location = new Point(workingArea.Right - Width, Location.Y);
             }            
@@ -340,14 +344,21 @@ namespace SmartRecordClient
         {
             if (!String.IsNullOrEmpty(_recordedCallURL))
             {
-                string mailtoString = String.Format("mailto:?subject={0}&body={1}", Resources.Resource.NotifyForm_OnMailClick_Call_Recording, _recordedCallURL);
+                string mailtoString = String.Format("mailto:?subject={0}&body={1}", Resources.Resource.NotifyForm_OnMailClick_Call_Recording, Uri.EscapeDataString(_recordedCallURL));
 
                 Process mailProcess = new Process();
                 // With UseShellExecute the mailto URI opens in the default mail client.
                 mailProcess.StartInfo.FileName = mailtoString;
                 mailProcess.StartInfo.UseShellExecute = true;
                 mailProcess.StartInfo.RedirectStandardOutput = false;
-                mailProcess.Start();
+                try
+                {
+                    mailProcess.Start();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }    
         
@@ -360,14 +371,15 @@ namespace SmartRecordClient
                 {
                     UX.DesktopNotifierSoapClient clnt = ServiceWrapper.GetClient(_currentServerSettings);
                     // Click fires after the box has toggled, so the new Checked state is sent,
-                    // inverted to mean "expires". Failures are silent, and the success box appears
-                    // only when the call returns.
+                    // inverted to mean "expires". The success box appears only when the call
+                    // returns; a failure is shown instead.
                     clnt.SetCallExpires(_currentServerSettings.Username, _currentServerSettings.Password,
                         _currentCall.CallID, !(_saveRecordingCheckBox.Checked));
                     MessageBox.Show(Resources.Resource.SuccessRecordingText, Resources.Resource.Success, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }            
             Cursor = Cursors.Default;
@@ -387,8 +399,9 @@ namespace SmartRecordClient
                         _currentServerSettings.Password, callID, categoryID);
                     MessageBox.Show(Resources.Resource.SuccessCategoryText, Resources.Resource.Success, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }            
             Cursor = Cursors.Default;
@@ -409,8 +422,9 @@ namespace SmartRecordClient
                     clnt.SetCommentForCall(_currentServerSettings.Username,
                         _currentServerSettings.Password, callID, _callCommentBox.Text);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             Cursor = Cursors.Default;
@@ -443,12 +457,13 @@ namespace SmartRecordClient
                                                                         });
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     // The contacts dialog always gets a non-null array, even when the search
-                    // failed or returned nothing.
+                    // failed (the failure has been shown) or returned nothing.
                     if(crmObjects == null)
                     {
                         crmObjects = new UX.CRMObject[0];
@@ -474,20 +489,27 @@ namespace SmartRecordClient
             Cursor = Cursors.WaitCursor;
             if (_currentServerSettings != null)
             {
-                UX.DesktopNotifierSoapClient clnt = ServiceWrapper.GetClient(_currentServerSettings);
-                string loginToken = clnt.GetLoginToken(_currentServerSettings.Username, _currentServerSettings.Password);
-                string uxUrl = _currentServerSettings.UXUrl;
-                // UXUrl is joined as is, so it must end with "/". Exceptions from the token
-                // request are not caught here.
-                string redirectString = uxUrl + "Login/Default.aspx?logintoken=" + loginToken +
-                                        "&ReturnUrl=~/Alerts.aspx";
+                try
+                {
+                    UX.DesktopNotifierSoapClient clnt = ServiceWrapper.GetClient(_currentServerSettings);
+                    string loginToken = clnt.GetLoginToken(_currentServerSettings.Username, _currentServerSettings.Password);
+                    string uxUrl = _currentServerSettings.UXUrl;
+                    // UXUrl is joined as is, so it must end with "/". A failed token request or
+                    // start is shown to the user.
+                    string redirectString = uxUrl + "Login/Default.aspx?logintoken=" + loginToken +
+                                            "&ReturnUrl=~/Alerts.aspx";
 
-                string sb = redirectString;
-                Process process = new Process();
-                process.StartInfo.FileName = sb;
-                process.StartInfo.UseShellExecute = true;
-                process.StartInfo.RedirectStandardOutput = false;
-                process.Start();
+                    string sb = redirectString;
+                    Process process = new Process();
+                    process.StartInfo.FileName = sb;
+                    process.StartInfo.UseShellExecute = true;
+                    process.StartInfo.RedirectStandardOutput = false;
+                    process.Start();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             Cursor = Cursors.Default;
         }        

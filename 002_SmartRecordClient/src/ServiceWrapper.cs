@@ -73,7 +73,7 @@ namespace SmartRecordClient
 
             // [Bug #38555][Regression] 6.3 Resources\Desktop Notifer - Unable to authorize when login connect using Resources > Desktop Notifier tab
             UpdateForm("UpdateStatusBarText", Resources.Resource.Authorizing);
-            _soapClient.BeginLogin(username, password, LoginResult, null);
+            _soapClient.BeginLogin(username, password, LoginResult, _soapClient);
         }
 
         public void Stop()
@@ -102,7 +102,7 @@ namespace SmartRecordClient
             UX.ServerSettings serverSettings = null;
             try
             {
-                serverSettings = _soapClient.EndLogin(result);
+                serverSettings = ((UX.DesktopNotifierSoapClient)result.AsyncState).EndLogin(result);
                 if (serverSettings == null)
                 {
                     throw new BadUserNameOrPasswordException();
@@ -223,7 +223,9 @@ namespace SmartRecordClient
                 }
             }
             catch
-            {                
+            {
+                // A failed request says nothing of the credentials, so the settings are kept.
+                verified = serverSettings;
             }
             return verified;            
         }
@@ -258,8 +260,8 @@ namespace SmartRecordClient
                         UX.AlertLog[] alerts = soapClient.GetAlerts(serverSettings.Username,
                              serverSettings.Password, alertCount - newAlerts, newAlerts);
                         List<UX.RecordedCalls> callList = new List<UX.RecordedCalls>(from a in alerts
-                                                                                     select soapClient.GetCallByID(serverSettings.Username,
-                                                                                        serverSettings.Password, (int)a.CallId.Value));
+                                                                                     select a.CallId.HasValue ? soapClient.GetCallByID(serverSettings.Username,
+                                                                                        serverSettings.Password, (int)a.CallId.Value) : null);
 
                         UpdateForm(_currentForm, "NotifyMultipleAlerts",
                             new object[] { newAlerts + " " + Resources.Resource.AlertsFired, alerts, callList.ToArray() });

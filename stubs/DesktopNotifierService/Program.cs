@@ -2,7 +2,8 @@
 // An HttpListener on 127.0.0.1:<port> (first argument, default 8088) answers the SOAP 1.1
 // operations the client's contract names, computing every answer from seed.json and its own
 // state, and prints one line per operation. It also plays the server's alerting engine:
-// POST /raise?user=alice&count=3[&call=1002] (with a body, even an empty one) raises new alerts; GET /recordings/<id>.wav serves a
+// POST /raise?user=alice&count=3[&call=1002|none] (with a body, even an empty one) raises new alerts
+// (call=none: alerts tied to no call); GET /recordings/<id>.wav serves a
 // call's recording; GET /Login/Default.aspx checks a login token from GetLoginToken.
 using System.Net;
 using System.Text;
@@ -23,7 +24,7 @@ static class Program
 
     record User(string Name, string Password, bool Crm, List<(int Id, string Name)> Categories);
     class Call { public long Id; public string User = "", From = "", To = "", Direction = "", Comments = "", Md5 = ""; public int Category; public bool Expires; }
-    record Alert(long Id, string User, long CallId, string Message, int EventType);
+    record Alert(long Id, string User, long? CallId, string Message, int EventType);
     class Crm { public string Id = "", Type = "", Title = "", Phone = ""; public List<string> Notes = new(); }
 
     static void Main(string[] args)
@@ -86,9 +87,9 @@ static class Program
             var userCalls = Calls.Where(c => c.User == user).ToList();
             for (int i = 0; i < count; i++)
             {
-                var call = request.QueryString["call"] is string id ? Calls.Single(c => c.Id == long.Parse(id)) : userCalls[(Alerts.Count + i) % userCalls.Count];
-                var alert = new Alert(Alerts.Max(a => a.Id) + 1, user, call.Id,
-                    $"{{{{Resource:KeywordSpotted}}}} alert {Alerts.Count + 1} {{{{Resource:OnCallFrom}}}} {call.From} {{{{Resource:To}}}} {call.To}", call.Md5 == "" ? 1 : 2);
+                var call = request.QueryString["call"] is string id ? (id == "none" ? null : Calls.Single(c => c.Id == long.Parse(id))) : userCalls[(Alerts.Count + i) % userCalls.Count];
+                var alert = new Alert(Alerts.Max(a => a.Id) + 1, user, call?.Id, call == null ? $"{{{{Resource:KeywordSpotted}}}} alert {Alerts.Count + 1}" :
+                    $"{{{{Resource:KeywordSpotted}}}} alert {Alerts.Count + 1} {{{{Resource:OnCallFrom}}}} {call.From} {{{{Resource:To}}}} {call.To}", call == null || call.Md5 == "" ? 1 : 2);
                 Alerts.Add(alert);
             }
             Console.WriteLine($"raise {user}: {count} new alert(s), {Alerts.Count(a => a.User == user)} in all");
@@ -149,7 +150,7 @@ static class Program
                 int start = int.Parse(Arg("startIndex")), count = int.Parse(Arg("count"));
                 var page = alerts.Skip(start).Take(count).ToList();
                 Console.WriteLine($"GetAlerts {username} start {start} count {count}: {string.Join(", ", page.Select(a => a.Id))}");
-                Respond(context, op, Result(op, page.Select(a => E("AlertLog", E("ID", a.Id), E("CallId", a.CallId), E("Message", a.Message),
+                Respond(context, op, Result(op, page.Select(a => E("AlertLog", E("ID", a.Id), a.CallId is long callId ? E("CallId", callId) : null, E("Message", a.Message),
                     E("Alert", E("ID", a.Id), E("EventTypeId", a.EventType)))).ToArray()));
                 break;
             case "GetCallByID":

@@ -148,6 +148,13 @@ namespace SmartRecordClient.Resources {
             }
         }
         
+        /// <summary>Looks up a localized string similar to Error.</summary>
+        internal static string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+        
         /// <summary>Looks up a localized string similar to Success.</summary>
         internal static string Success {
             get {
