@@ -148,7 +148,7 @@ namespace SmartRecordClient
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             Cursor = Cursors.Default;
             Enabled = true;
@@ -198,7 +198,7 @@ namespace SmartRecordClient
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }

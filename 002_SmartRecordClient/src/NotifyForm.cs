@@ -357,7 +357,7 @@ namespace SmartRecordClient
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }    
@@ -379,7 +379,7 @@ namespace SmartRecordClient
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }            
             Cursor = Cursors.Default;
@@ -401,7 +401,7 @@ namespace SmartRecordClient
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }            
             Cursor = Cursors.Default;
@@ -424,7 +424,7 @@ namespace SmartRecordClient
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             Cursor = Cursors.Default;
@@ -459,7 +459,7 @@ namespace SmartRecordClient
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     // The contacts dialog always gets a non-null array, even when the search
@@ -508,7 +508,7 @@ namespace SmartRecordClient
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.GetBaseException().Message, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             Cursor = Cursors.Default;
