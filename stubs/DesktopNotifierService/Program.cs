@@ -88,8 +88,8 @@ static class Program
             for (int i = 0; i < count; i++)
             {
                 var call = request.QueryString["call"] is string id ? (id == "none" ? null : Calls.Single(c => c.Id == long.Parse(id))) : userCalls[(Alerts.Count + i) % userCalls.Count];
-                var alert = new Alert(Alerts.Max(a => a.Id) + 1, user, call?.Id, call == null ? $"{{{{Resource:KeywordSpotted}}}} alert {Alerts.Count + 1}" :
-                    $"{{{{Resource:KeywordSpotted}}}} alert {Alerts.Count + 1} {{{{Resource:OnCallFrom}}}} {call.From} {{{{Resource:To}}}} {call.To}", call == null || call.Md5 == "" ? 1 : 2);
+                var alert = new Alert(Alerts.Max(a => a.Id) + 1, user, call?.Id, $"{{{{Resource:KeywordSpotted}}}} alert {Alerts.Count + 1}" +
+                    (call == null ? "" : $" {{{{Resource:OnCallFrom}}}} {call.From} {{{{Resource:To}}}} {call.To}"), call == null || call.Md5 == "" ? 1 : 2);
                 Alerts.Add(alert);
             }
             Console.WriteLine($"raise {user}: {count} new alert(s), {Alerts.Count(a => a.User == user)} in all");
