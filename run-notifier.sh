@@ -9,4 +9,4 @@ dotnet build SmartRecord.slnx -v q -nologo
 dotnet stubs/DesktopNotifierService/bin/Debug/net10.0/DesktopNotifierService.dll 8088 &
 server=$!
 trap 'kill $server' EXIT
-cd 002_SmartRecordClient/bin/Debug/net48 && mono SmartRecordClient.exe
+cd SmartRecordClient/bin/Debug/net48 && mono SmartRecordClient.exe
