@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,7 +18,7 @@ namespace SmartRecordClient
     {
         public static IEnumerable<Control> GetAllControls(this Control parent)
         {
-            foreach (Control control in parent.Controls.Cast<Control>())
+            foreach (Control control in parent.Controls)
             {
                 yield return control;
                 foreach (Control descendant in control.GetAllControls())
@@ -271,8 +270,7 @@ namespace SmartRecordClient
         private void ApplyResourcesToItems(ComponentResourceManager resourceManager)
         {
             if (resourceManager == null) return;
-            var enumerable = (ExtensionMethods.GetAllControls(this));
-            foreach (var item in enumerable)
+            foreach (var item in this.GetAllControls())
             {
                 ApplyingResourcesToItem(item, resourceManager);
             }
@@ -282,13 +280,12 @@ namespace SmartRecordClient
         {
             if (resourceManager == null) return;
             if (control == null) return;
-            var objectToFindPropertiesOn = control;
             // Looks up only the Text property, under the key "<control name>.Text". A missing or
             // empty resource keeps the current text.
-            var localizedString = resourceManager.GetString(objectToFindPropertiesOn.Name + ".Text", Resources.Resource.Culture);
+            var localizedString = resourceManager.GetString(control.Name + ".Text", Resources.Resource.Culture);
             if (!string.IsNullOrEmpty(localizedString))
             {
-                objectToFindPropertiesOn.Text = localizedString;
+                control.Text = localizedString;
             }
         }
 

@@ -44,8 +44,7 @@ namespace SmartRecordClient
         //' * is replaced with =
         private static byte[] ConvertFromBase64String(string value)
         {
-            byte[] bytes = Convert.FromBase64String(value.Replace('-', '+').Replace('_', '/').Replace('*', '='));
-            return bytes;
+            return Convert.FromBase64String(value.Replace('-', '+').Replace('_', '/').Replace('*', '='));
         }
 
         public static string Decrypt(string value)

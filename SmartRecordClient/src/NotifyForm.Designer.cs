@@ -30,12 +30,12 @@ namespace SmartRecordClient
             this._applyCommentButton = new System.Windows.Forms.Button();
             this._callCommentBox = new System.Windows.Forms.TextBox();
             this._commentLabel = new System.Windows.Forms.Label();
-            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this._toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this._mailBox = new System.Windows.Forms.PictureBox();
             this._addCommentBox = new System.Windows.Forms.PictureBox();
             this._playBox = new System.Windows.Forms.PictureBox();
             this._commentPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._mailBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._addCommentBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._playBox)).BeginInit();
             this.SuspendLayout();
@@ -116,15 +116,15 @@ namespace SmartRecordClient
             resources.ApplyResources(this._commentLabel, "_commentLabel");
             this._commentLabel.Name = "_commentLabel";
             // 
-            // pictureBox1
+            // _mailBox
             // 
-            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = global::SmartRecordClient.Resources.Resource.mail_32x32;
-            resources.ApplyResources(this.pictureBox1, "pictureBox1");
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox1, resources.GetString("pictureBox1.ToolTip"));
-            this.pictureBox1.Click += new System.EventHandler(this.OnMailClick);
+            this._mailBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this._mailBox.Image = global::SmartRecordClient.Resources.Resource.mail_32x32;
+            resources.ApplyResources(this._mailBox, "_mailBox");
+            this._mailBox.Name = "_mailBox";
+            this._mailBox.TabStop = false;
+            this._toolTip.SetToolTip(this._mailBox, resources.GetString("_mailBox.ToolTip"));
+            this._mailBox.Click += new System.EventHandler(this.OnMailClick);
             // 
             // _addCommentBox
             // 
@@ -133,7 +133,7 @@ namespace SmartRecordClient
             resources.ApplyResources(this._addCommentBox, "_addCommentBox");
             this._addCommentBox.Name = "_addCommentBox";
             this._addCommentBox.TabStop = false;
-            this.toolTip1.SetToolTip(this._addCommentBox, resources.GetString("_addCommentBox.ToolTip"));
+            this._toolTip.SetToolTip(this._addCommentBox, resources.GetString("_addCommentBox.ToolTip"));
             this._addCommentBox.Click += new System.EventHandler(this.OnAddCommentClick);
             // 
             // _playBox
@@ -144,7 +144,7 @@ namespace SmartRecordClient
             resources.ApplyResources(this._playBox, "_playBox");
             this._playBox.Name = "_playBox";
             this._playBox.TabStop = false;
-            this.toolTip1.SetToolTip(this._playBox, resources.GetString("_playBox.ToolTip"));
+            this._toolTip.SetToolTip(this._playBox, resources.GetString("_playBox.ToolTip"));
             this._playBox.Click += new System.EventHandler(this.OnPlayClick);
             // 
             // NotifyForm
@@ -152,7 +152,7 @@ namespace SmartRecordClient
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this._commentPanel);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this._mailBox);
             this.Controls.Add(this._callCategoryLabel);
             this.Controls.Add(this._callCategoryList);
             this.Controls.Add(this._saveRecordingCheckBox);
@@ -168,7 +168,7 @@ namespace SmartRecordClient
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
             this._commentPanel.ResumeLayout(false);
             this._commentPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._mailBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._addCommentBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._playBox)).EndInit();
             this.ResumeLayout(false);
@@ -183,7 +183,7 @@ namespace SmartRecordClient
         private System.Windows.Forms.CheckBox _saveRecordingCheckBox;
         private System.Windows.Forms.ComboBox _callCategoryList;
         private System.Windows.Forms.Label _callCategoryLabel;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox _mailBox;
         private System.Windows.Forms.Timer _fadeTimer;
         private System.Windows.Forms.Panel _commentPanel;
         private System.Windows.Forms.Button _clearCommentButton;
@@ -191,6 +191,6 @@ namespace SmartRecordClient
         private System.Windows.Forms.TextBox _callCommentBox;
         private System.Windows.Forms.Label _commentLabel;
         private System.Windows.Forms.Button _crmUploadButton;
-        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.ToolTip _toolTip;
     }
 }

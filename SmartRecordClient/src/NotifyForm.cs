@@ -34,7 +34,7 @@ namespace SmartRecordClient
             HideCommentPanel();
 
             ToolTip mailToolTip = new ToolTip();
-            mailToolTip.SetToolTip(pictureBox1, Resources.Resource.EmailToolTip);
+            mailToolTip.SetToolTip(_mailBox, Resources.Resource.EmailToolTip);
             ToolTip addCommentToolTip = new ToolTip();
             addCommentToolTip.SetToolTip(_addCommentBox, Resources.Resource.AddComment);
             ToolTip playToolTip = new ToolTip();
@@ -81,7 +81,7 @@ namespace SmartRecordClient
             if (call != null && alert != null)
             {
                 _recordedCallURL = call.ExternalLink;
-                pictureBox1.Visible = _playBox.Visible = !String.IsNullOrEmpty(call.ExternalLink);
+                _mailBox.Visible = _playBox.Visible = !String.IsNullOrEmpty(call.ExternalLink);
                 _callCommentBox.Text = call.Comments;
                 // A checked box means the recording does not expire.
                 _saveRecordingCheckBox.Checked = !call.CallExpires;
@@ -127,7 +127,7 @@ namespace SmartRecordClient
                 if (!item.Trim().StartsWith("Resource:") && item.Trim().Length > 0)
                 {
                     argsArray[index] = item.Trim();
-                    Interlocked.Increment(ref index);
+                    index++;
                     // At most four pieces are kept to match the four format arguments. Any extra
                     // pieces are ignored, and unused slots stay null, which String.Format renders
                     // as empty text.
@@ -292,9 +292,9 @@ namespace SmartRecordClient
             // NOTE: Waiting for OnDonePlaying to switch images.
         }
 
-        private void OnDonePlaying(int Result)
+        private void OnDonePlaying(int newState)
         {
-            if (_currentPlayState == PlayState.Playing && Result == 1)
+            if (_currentPlayState == PlayState.Playing && newState == (int)WMPLib.WMPPlayState.wmppsStopped)
             {
                 TogglePlayPauseImage();
                 _currentPlayState = PlayState.Unloaded;
@@ -499,9 +499,8 @@ namespace SmartRecordClient
                     string redirectString = uxUrl + "Login/Default.aspx?logintoken=" + loginToken +
                                             "&ReturnUrl=~/Alerts.aspx";
 
-                    string sb = redirectString;
                     Process process = new Process();
-                    process.StartInfo.FileName = sb;
+                    process.StartInfo.FileName = redirectString;
                     process.StartInfo.UseShellExecute = true;
                     process.StartInfo.RedirectStandardOutput = false;
                     process.Start();

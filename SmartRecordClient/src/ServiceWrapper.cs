@@ -135,7 +135,7 @@ namespace SmartRecordClient
         }
         public void UpdateForm(string methodName, object parameter)
         {
-            UpdateForm((Form)_form, methodName, parameter);
+            UpdateForm(_form, methodName, parameter);
         }
 
         private static void UpdateForm(Form form, string methodName, object parameter)
@@ -178,7 +178,7 @@ namespace SmartRecordClient
                         _currentCheckCount++;
                         CheckForNewAlerts(this.serverSettings);
 
-                        if ((_currentCheckCount) % 15 == 0)
+                        if (_currentCheckCount % 15 == 0)
                         {
                             // this only occurs once every 15 times this thread is called (once every 1 minute)
                             UX.ServerSettings verified = VerifyCredentials(this.serverSettings);
@@ -261,7 +261,7 @@ namespace SmartRecordClient
                              serverSettings.Password, alertCount - newAlerts, newAlerts);
                         List<UX.RecordedCalls> callList = new List<UX.RecordedCalls>(from a in alerts
                                                                                      select a.CallId.HasValue ? soapClient.GetCallByID(serverSettings.Username,
-                                                                                        serverSettings.Password, (int)a.CallId.Value) : null);
+                                                                                        serverSettings.Password, a.CallId.Value) : null);
 
                         UpdateForm(_currentForm, "NotifyMultipleAlerts",
                             new object[] { newAlerts + " " + Resources.Resource.AlertsFired, alerts, callList.ToArray() });
@@ -278,7 +278,7 @@ namespace SmartRecordClient
                             if (alert != null && alert.CallId.HasValue && alert.CallId.Value > 0)
                             {
                                 UX.RecordedCalls call = soapClient.GetCallByID(serverSettings.Username,
-                                   serverSettings.Password, (int)alert.CallId.Value);
+                                   serverSettings.Password, alert.CallId.Value);
 
                                 if (call != null)
                                 {
