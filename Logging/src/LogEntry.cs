@@ -365,11 +365,11 @@ namespace Logging
             {
                 if (assembly != null)
                 {
-                    var info = assembly.Location;
+                    var location = assembly.Location;
 
-                    if (File.Exists(info))
+                    if (File.Exists(location))
                     {
-                        FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(info);
+                        FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(location);
 
                         assemblyFileVersion = fvi.ProductVersion;
                     }
@@ -450,9 +450,7 @@ namespace Logging
                 message += CreateExceptionDetailMessage(errorException);
             }
 
-            var eventInfo = new LogEventInfo(logLevel, SmartRecordNLogLoggingObject.Name, message.Trim());
-
-            return eventInfo;
+            return new LogEventInfo(logLevel, SmartRecordNLogLoggingObject.Name, message.Trim());
         }
 
         internal class AddSRCustomLogEventsToLogEventInfoParams
@@ -505,13 +503,13 @@ namespace Logging
                         
                         if (methodType != null)
                         {
-                            var assemblyName = methodType.Assembly;
+                            var assembly = methodType.Assembly;
 
                             var nameSpaceWithClass = methodType.FullName;
 
-                            var manifestModName = assemblyName.ManifestModule.Name;
+                            var manifestModName = assembly.ManifestModule.Name;
 
-                            var assemblyVersionString = GetFileVersionInfo(assemblyName);
+                            var assemblyVersionString = GetFileVersionInfo(assembly);
 
                             var stackFrameDetail =
                                 (manifestModName.Trim() +
@@ -584,11 +582,11 @@ namespace Logging
             return exceptionDetailMessage;
         }
 
-        static string GetExceptionData(Exception exceptionData)
+        static string GetExceptionData(Exception exception)
         {
             // Each Data entry becomes its own tab-indented line; an exception with no Data yields
             // an empty string.
-            return exceptionData.Data.Cast<System.Collections.DictionaryEntry>().Aggregate(string.Empty, (current, rec) => string.Format("{0}{1}", current, string.Format("\r\n\t\t[Key]: {0} [Value]: {1}", rec.Key, rec.Value)));
+            return exception.Data.Cast<System.Collections.DictionaryEntry>().Aggregate(string.Empty, (current, rec) => string.Format("{0}{1}", current, string.Format("\r\n\t\t[Key]: {0} [Value]: {1}", rec.Key, rec.Value)));
         }
 
         /// <summary>
@@ -599,7 +597,7 @@ namespace Logging
         {
             var lstEventKeyItems = new List<string>();
 
-            string executionAssemblyDetails = string.Empty;
+            string keyFieldDetails = string.Empty;
 
             if( logEventKeyFieldEntries != null )
             {
@@ -611,13 +609,13 @@ namespace Logging
 
                 if( lstEventKeyItems.Count > 2 )
                 {
-                    executionAssemblyDetails +=
+                    keyFieldDetails +=
                         lstEventKeyItems.Aggregate( new StringBuilder().AppendLine(), ( stringBuilder, eventKeyDetail ) => stringBuilder.AppendLine( ( ( eventKeyDetail.Equals( "[Begin KeyField Details]" ) || eventKeyDetail.Equals( "[End KeyField Details]" ) ) ? "" : "\t" ) + eventKeyDetail ),
                                                     stringBuilder => stringBuilder.ToString() );
                 }
             }
 
-            return executionAssemblyDetails;
+            return keyFieldDetails;
 
         }
 
@@ -630,9 +628,7 @@ namespace Logging
         {
             LogComponent component;
             string componentDesc = LogHelper.GetAttributeValue<LogEventComponent>(logEvent);
-            bool res = Enum.TryParse(componentDesc, false, out component);
-
-            if (res)
+            if (Enum.TryParse(componentDesc, false, out component))
             {
                 return LogHelper.GetAttributeValue<LogEventRole>(component);
             }
@@ -661,11 +657,11 @@ namespace Logging
 
             // The flag is set only after a check finds no problems, so later calls skip the lookup
             // entirely.
-            var deVcustomLogItemTypesInActionMessage = CreateSpecialDevActionItemsMessage(logEvent);
+            var devActionItemsMessage = CreateSpecialDevActionItemsMessage(logEvent);
 
-            if (!string.IsNullOrEmpty(deVcustomLogItemTypesInActionMessage))
+            if (!string.IsNullOrEmpty(devActionItemsMessage))
             {
-                logMessage += deVcustomLogItemTypesInActionMessage;
+                logMessage += devActionItemsMessage;
             }
             else
             {

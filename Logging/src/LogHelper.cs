@@ -59,8 +59,8 @@ namespace Logging
             }
             // The component attribute's name is parsed back into a LogComponent value so that the
             // role attribute placed on that LogComponent member can be read.
-            var logComponentIntValue = (Enum)Enum.Parse(typeof(LogComponent), logEventComponent.ToString());
-            var logMemberInfo = logComponentIntValue.GetType().GetMember(logComponentIntValue.ToString())
+            var logComponent = (Enum)Enum.Parse(typeof(LogComponent), logEventComponent.ToString());
+            var logMemberInfo = logComponent.GetType().GetMember(logComponent.ToString())
                 .FirstOrDefault();
             if (logMemberInfo == null)
             {
@@ -78,9 +78,7 @@ namespace Logging
             // Pads to fixed widths of 2, 3 and 6 digits, so role 3, component 12 and event 45 give
             // "03-012-000045". Only this full branch pads; the fallback codes above are unpadded,
             // like "0-0-45".
-            var dottedEventCode = logEventRole.Code.ToString().PadLeft(2, '0') + "-" + logEventComponent.Code.ToString().PadLeft(3, '0') + "-" + eventCode.ToString().PadLeft(6, '0');
-
-            return dottedEventCode;
+            return logEventRole.Code.ToString().PadLeft(2, '0') + "-" + logEventComponent.Code.ToString().PadLeft(3, '0') + "-" + eventCode.ToString().PadLeft(6, '0');
         }
 
         /// <summary>
@@ -105,11 +103,11 @@ namespace Logging
             var splitEvent2 = y.Split('-');
 
             var event1Role = Int32.Parse(splitEvent1[0]);
-            var event1Assembly = Int32.Parse(splitEvent1[1]);
+            var event1Component = Int32.Parse(splitEvent1[1]);
             var event1Event = Int32.Parse(splitEvent1[2]);
 
             var event2Role = Int32.Parse(splitEvent2[0]);
-            var event2Assembly = Int32.Parse(splitEvent2[1]);
+            var event2Component = Int32.Parse(splitEvent2[1]);
             var event2Event = Int32.Parse(splitEvent2[2]);
 
             if (event1Role < event2Role)
@@ -117,9 +115,9 @@ namespace Logging
             if (event1Role > event2Role)
                 return 1;
 
-            if (event1Assembly < event2Assembly)
+            if (event1Component < event2Component)
                 return -1;
-            if (event1Assembly > event2Assembly)
+            if (event1Component > event2Component)
                 return 1;
 
             if (event1Event < event2Event)
@@ -372,7 +370,7 @@ namespace Logging
     {
     }
 
-    class AddsNLogSyslogLibararyAsDependency : NLog.Targets.Syslog
+    class AddsNLogSyslogLibraryAsDependency : NLog.Targets.Syslog
     {
     }
 }

@@ -75,7 +75,7 @@ namespace Logging
         private SnmpV3AppSettings _SnmpV3AppSettings { get; set; }
 
         //These parms are used to reseed the config if they have changed since last init
-        private bool IsSnmpIntiailized = false;
+        private bool IsSnmpInitialized = false;
         private string SnmpServerListOld = null;
         private string SnmpCommunityOld = null;
         private string SnmpRootObjectIdOld = null;
@@ -123,7 +123,7 @@ namespace Logging
         /// <summary>
         /// Called if check to change/reseed Snmp config params is needed
         /// </summary>
-        private void IntializeSnmpSettings()
+        private void InitializeSnmpSettings()
         {
 
             // Case-insensitive compare, so a change only in letter case does not reload receivers;
@@ -209,7 +209,7 @@ namespace Logging
 
             // Once set, later writes skip initialization, so property changes after the first
             // write are not reapplied by Write.
-            IsSnmpIntiailized = true;
+            IsSnmpInitialized = true;
 
         }
         /// <summary>
@@ -219,9 +219,9 @@ namespace Logging
         protected override void Write(LogEventInfo logEvent)
         {
 
-            if (!IsSnmpIntiailized)
+            if (!IsSnmpInitialized)
             {
-                IntializeSnmpSettings();
+                InitializeSnmpSettings();
 
             }
 
@@ -391,11 +391,9 @@ namespace Logging
 
             // Exactly one variable: root OID plus an optional event code, carrying the rendered
             // message as an octet string.
-            List<Variable> variables = new List<Variable>(new Variable[] {
+            return new List<Variable>(new Variable[] {
                 new Variable(new ObjectIdentifier(SnmpRootOID + (logEventCode.Length >= 1 ? "." + logEventCode : "")), new OctetString(message))
             });
-
-            return variables;
         }
 
         /// <summary>
@@ -417,12 +415,11 @@ namespace Logging
                     {
                         if (!String.IsNullOrWhiteSpace(server))
                         {
-                            string tmp = server.Trim();
                             try
                             {
                                 // Each entry is "address[:port]"; IPv6 addresses with colons would
                                 // be split here.
-                                var serverParts = tmp.Split(':');
+                                var serverParts = server.Trim().Split(':');
                                 if (serverParts.Length > 0)
                                 {
                                     // parse out optional port number
