@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The client's jobs against the DesktopNotifier service stand-in.</summary>
+    /// <summary>The client at work against the DesktopNotifier service stand-in.</summary>
     public class EndToEndTests : IClassFixture<ServerFixture>
     {
         readonly ServerFixture _server;
